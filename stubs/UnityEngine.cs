@@ -158,8 +158,10 @@ namespace UnityEngine
 		public static void Run (float seconds)
 		{
 			float end = time + seconds;
-			while (due.Count > 0 && due.Min (d => d.at) <= end) {
+			while (due.Count > 0) {
 				var next = due.OrderBy (d => d.at).First ();
+				if (next.at > end)
+					break;
 				due.Remove (next);
 				time = next.at;
 				next.action ();
