@@ -25,7 +25,7 @@ public static class Program
 		}
 	}
 
-	// The objects that the scripts look up and the ones the jobs act on, as the game's scenes hold them.
+	// The objects that the scripts look up and the ones the commands act on, as the game's scenes hold them.
 	public static void BuildScene ()
 	{
 		Application.LoadLevel ("menu");

@@ -5,11 +5,11 @@ using UnityEngine;
 using Xunit;
 
 // One class, so that the tests run one after another over the engine stand-in's one scene and clock.
-public class JobTests
+public class GameTests
 {
 	StringWriter output = new StringWriter ();
 
-	public JobTests ()
+	public GameTests ()
 	{
 		Console.SetOut (output);
 		PathChanger.crashNow = false;
